@@ -1,0 +1,16 @@
+<%@ Page Language="C#" CodeFile="fishing.aspx.cs" Inherits="Fishing" %>
+<!DOCTYPE html>
+<html>
+<head><title>Fishing Requirement</title></head>
+<body>
+<form runat="server">
+<h1>Fishing Requirement</h1>
+<asp:TextBox ID="txtFullName" runat="server" Text="Full Name" />
+<asp:TextBox ID="txtEmailID" runat="server" Text="Email ID" />
+<asp:TextBox ID="txtContact" runat="server" Text="Contact No" />
+<asp:TextBox ID="txtRequirement" runat="server" Text="Requirement" TextMode="MultiLine" />
+<asp:Button ID="cmdSubmit" runat="server" Text="Submit" OnClick="cmdSubmit_Click" />
+<asp:Label ID="lblMessage" runat="server" />
+</form>
+</body>
+</html>
